@@ -1,0 +1,38 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves this object to tf, clamped, only when tf leaves the box x -2.25..2.25, y -4..-1. Otherwise
+/// it stays put.
+/// </summary>
+public class PlayerOneHitbox : MonoBehaviour
+{
+    public Transform tf;
+
+    void Update()
+    {
+        if (tf.position.x < -2.25)
+        {
+            Vector3 pos = tf.position;
+            pos.x = -2.25f;
+            transform.position = pos;
+        }
+        if (tf.position.x > 2.25)
+        {
+            Vector3 pos = tf.position;
+            pos.x = 2.25f;
+            transform.position = pos;
+        }
+        if (tf.position.y < -4)
+        {
+            Vector3 pos = tf.position;
+            pos.y = -4f;
+            transform.position = pos;
+        }
+        if (tf.position.y > -1)
+        {
+            Vector3 pos = tf.position;
+            pos.y = -1f;
+            transform.position = pos;
+        }
+    }
+}
