@@ -145,7 +145,11 @@ public class Setup : MonoBehaviour {
         }
 
         //quality setup
-        if (PlayerPrefs.GetInt("qualityInt") == 0)
+        if (!PlayerPrefs.HasKey("qualityInt"))
+        {
+            QualitySettings.SetQualityLevel(1);
+        }
+        else if (PlayerPrefs.GetInt("qualityInt") == 0)
         {
             // qualityInt is used directly as the quality level index, 0 to 2.
             QualitySettings.SetQualityLevel(0);
@@ -157,10 +161,6 @@ public class Setup : MonoBehaviour {
         else if (PlayerPrefs.GetInt("qualityInt") == 2)
         {
             QualitySettings.SetQualityLevel(2);
-        }
-        else if (!PlayerPrefs.HasKey("qualityInt"))
-        {
-            QualitySettings.SetQualityLevel(1);
         }
 
         //ad settings
