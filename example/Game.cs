@@ -56,7 +56,8 @@ public static class Game
                     With(word[1], one => With(word[2], other => Hit(one, other)));
                     break;
                 case "wait" when word.Length == 2:
-                    for (int frame = 1; frame < Number(word[1]) * 60; frame++)
+                    float frames = Number(word[1]) * 60;
+                    for (int frame = 1; frame < frames; frame++)
                         Engine.Frame();
                     break;
                 case "show" when word.Length == 1:
