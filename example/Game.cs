@@ -75,9 +75,12 @@ public static class Game
         Engine.Frame();
     }
 
+    /// <summary>The first object of that name on the screen, as a tap or a contact would find it.</summary>
+    public static GameObject Find(string name) => Engine.Objects.FirstOrDefault(o => o.activeSelf && o.name == name);
+
     static void With(string name, Action<GameObject> act)
     {
-        var target = Engine.Objects.FirstOrDefault(o => o.activeSelf && o.name == name);
+        var target = Find(name);
         if (target == null)
             Console.WriteLine("no object " + name);
         else

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -61,7 +62,10 @@ public abstract class GameTest : IDisposable
 
     protected void AssertShows(string name, string what) => Assert.EndsWith(what, Shown(name));
 
-    protected static GameObject Find(string name) => Engine.Objects.FirstOrDefault(o => o.activeSelf && o.name == name);
+    protected static GameObject Find(string name) => Game.Find(name);
+
+    /// <summary>The enemy's lasers in the scene, oldest first.</summary>
+    protected static IEnumerable<GameObject> EnemyShots() => Engine.Objects.Where(o => o.name.StartsWith("Enemy") && o.name.EndsWith("(Clone)"));
 
     protected static int Count(string name) => Engine.Objects.Count(o => o.activeSelf && o.name == name);
 

@@ -205,7 +205,7 @@ public class JobTests : GameTest
         Assert.True(Find("PlayerOne").transform.position.x > 3.4);
         AssertShows("PlayerOneHitbox", "(2.25, -2.5)");
         Run("wait 7");
-        string enemyShot = Engine.Objects.First(o => o.name.StartsWith("Enemy") && o.name.EndsWith("(Clone)")).name;
+        string enemyShot = EnemyShots().First().name;
         float fall = Y(enemyShot);
         Run("wait 0.5");
         Assert.True(Y(enemyShot) < fall);

@@ -8,8 +8,6 @@ using Xunit;
 /// <summary>The rules that the jobs rest on: gates, restores, thresholds, damage, guns and the ends of a match.</summary>
 public class RuleTests : GameTest
 {
-    static IEnumerable<GameObject> EnemyShots() => Engine.Objects.Where(o => o.name.StartsWith("Enemy") && o.name.EndsWith("(Clone)"));
-
     [Fact]
     public void ShopAndUpgradesNeedCoinsAndLevelAndChargeOnce()
     {
