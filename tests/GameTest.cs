@@ -56,6 +56,8 @@ public abstract class GameTest : IDisposable
         return output.ToString();
     }
 
+    protected static string[] Times(int count, string line) => Enumerable.Repeat(line, count).ToArray();
+
     /// <summary>The line that `show` prints for an object, or null when it is not on the screen.</summary>
     protected string Shown(string name) =>
         Run("show").Split('\n').Select(line => line.TrimEnd('\r')).FirstOrDefault(line => line.StartsWith(name + " ("));

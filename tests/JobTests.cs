@@ -7,8 +7,6 @@ using Xunit;
 /// <summary>One short test for each job of the game, from the menu or the match.</summary>
 public class JobTests : GameTest
 {
-    static string[] Times(int count, string line) => Enumerable.Repeat(line, count).ToArray();
-
     /// <summary>A store on which every purchase completes; only tests hand it to IAPManager.</summary>
     class PayingStore : IStoreController
     {

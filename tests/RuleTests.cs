@@ -15,7 +15,7 @@ public class RuleTests : GameTest
         Run("call MainMenu selectRocket2", "call MainMenu selectBG2", "call MainMenu upSpeed", "call MainMenu upFire");
         AssertShows("MainMenu.coinText", "text \"499 Coins\"");
         AssertShows("MainMenu.textSelectTwo", "text \"500 Coins\"");
-        Run(Enumerable.Repeat("call MainMenu moneyBoost", 16).ToArray());
+        Run(Times(16, "call MainMenu moneyBoost"));
         Run("call MainMenu selectRocket3", "call MainMenu selectAmmo2");
         AssertShows("MainMenu.coinText", "text \"2099 Coins\"");
         Run("call MainMenu selectRocket2", "call MainMenu selectRocket1", "call MainMenu selectRocket2");
