@@ -145,7 +145,7 @@ public class MainMenu : MonoBehaviour
 
     void Start()
     {
-        AudioListener.volume = PlayerPrefs.GetFloat("volumePref");
+        AudioListener.volume = PlayerPrefs.GetFloat("volumePref", 1f);
         slider.value = AudioListener.volume;
         if (vibrateButtonOffActive == true)
         {

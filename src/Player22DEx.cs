@@ -146,6 +146,9 @@ public class Player22DEx : MonoBehaviour
 
     void OnTriggerEnter2D(Collider2D col)
     {
+        // Destroy waits for the end of the frame; a rocket already at zero health takes no more hits.
+        if (health <= 0)
+            return;
         // A collider whose tag matches none of the three names does no damage, though the heart
         // checks below still run.
         if (col.tag == nameN)

@@ -111,6 +111,9 @@ public class PlayerTwoController : MonoBehaviour
 
     void OnTriggerEnter2D(Collider2D col)
     {
+        // Destroy waits for the end of the frame; a rocket already at zero health takes no more hits.
+        if (health <= 0)
+            return;
         if (col.tag == nameN)
         {
             health -= 1;

@@ -24,12 +24,14 @@ public class PlayerTwoHitbox : MonoBehaviour
         if (tf.position.y < 1)
         {
             Vector3 pos = tf.position;
+            pos.x = Mathf.Clamp(pos.x, -2.25f, 2.25f);
             pos.y = 1f;
             transform.position = pos;
         }
         if (tf.position.y > 4)
         {
             Vector3 pos = tf.position;
+            pos.x = Mathf.Clamp(pos.x, -2.25f, 2.25f);
             pos.y = 4f;
             transform.position = pos;
         }

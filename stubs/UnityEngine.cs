@@ -222,7 +222,7 @@ namespace UnityEngine
                 part => part[1] == "int" ? (object)int.Parse(part[2], CultureInfo.InvariantCulture) : float.Parse(part[2], CultureInfo.InvariantCulture));
 
         public static int GetInt(string key) => Values.TryGetValue(key, out object value) && value is int i ? i : 0;
-        public static float GetFloat(string key) => Values.TryGetValue(key, out object value) && value is float f ? f : 0;
+        public static float GetFloat(string key, float defaultValue = 0) => Values.TryGetValue(key, out object value) && value is float f ? f : defaultValue;
         public static bool HasKey(string key) => Values.ContainsKey(key);
         public static void SetInt(string key, int value) => Values[key] = value;
         public static void SetFloat(string key, float value) => Values[key] = value;
@@ -248,6 +248,11 @@ namespace UnityEngine
     {
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
+    }
+
+    public static class Mathf
+    {
+        public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
     }
 
     public static class Random

@@ -60,6 +60,7 @@ public class JobTests : GameTest
     [Fact]
     public void SettingsAreSavedAndRestored()
     {
+        Assert.StartsWith("scene MainMenu, quality 1, volume 1", Run("show"));
         Run("call MainMenu HighQuality", "slider MainMenu.slider 0.25", "call MainMenu VibrateOn");
         Start();
         Assert.StartsWith("scene MainMenu, quality 2, volume 0.25", Run("show"));
@@ -202,6 +203,8 @@ public class JobTests : GameTest
         Assert.True(Y("Laser(Clone)") > laser);
         Assert.True(Find("PlayerOne").transform.position.x > 3.4);
         AssertShows("PlayerOneHitbox", "(2.25, -2.5)");
+        Run("down Joystick 150 250", "wait 1", "up Joystick");
+        AssertShows("PlayerOneHitbox", "(2.25, -1)");
         Run("wait 7");
         string enemyShot = EnemyShots().First().name;
         float fall = Y(enemyShot);
@@ -217,6 +220,8 @@ public class JobTests : GameTest
     {
         Run("call ButtonManager retry", "down JoystickTwo 830 1770", "wait 0.5", "up JoystickTwo");
         Assert.True(Find("PlayerTwo").transform.position.x < -1);
+        Run("down JoystickTwo 830 1870", "wait 1", "up JoystickTwo");
+        AssertShows("PlayerTwoHitbox", "(-2.25, 4)");
         for (int shot = 0; shot < 3; shot++)
             Run("down FireButtonOne 0 0", "hit PlayerTwo Laser(Clone)", "wait 1.8");
         Assert.Null(Find("PlayerTwo"));
