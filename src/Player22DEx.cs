@@ -314,8 +314,8 @@ public class Player22DEx : MonoBehaviour
         // If no rewarded video is ready, the call does nothing and no coins are given.
         if (Advertisement.IsReady("rewardedVideo"))
         {
-            var opitons = new ShowOptions { resultCallback = HandleAdResult };
-            Advertisement.Show("rewardedVideo", opitons);
+            var options = new ShowOptions { resultCallback = HandleAdResult };
+            Advertisement.Show("rewardedVideo", options);
         }
     }
 

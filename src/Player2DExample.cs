@@ -237,8 +237,8 @@ public class Player2DExample : MonoBehaviour
     {
         if (Advertisement.IsReady("rewardedVideo"))
         {
-            var opitons = new ShowOptions { resultCallback = HandleAdResult };
-            Advertisement.Show("rewardedVideo", opitons);
+            var options = new ShowOptions { resultCallback = HandleAdResult };
+            Advertisement.Show("rewardedVideo", options);
         }
     }
 

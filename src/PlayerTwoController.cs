@@ -284,8 +284,8 @@ public class PlayerTwoController : MonoBehaviour
     {
         if (Advertisement.IsReady("rewardedVideo"))
         {
-            var opitons = new ShowOptions { resultCallback = HandleAdResult };
-            Advertisement.Show("rewardedVideo", opitons);
+            var options = new ShowOptions { resultCallback = HandleAdResult };
+            Advertisement.Show("rewardedVideo", options);
         }
     }
 
