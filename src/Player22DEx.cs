@@ -77,7 +77,6 @@ public class Player22DEx : MonoBehaviour
         // gameOn is static, so it keeps false from the last endGame across scene loads. Setting it
         // here lets the enemy fire again.
         PlayerTwoController.gameOn = true;
-        PlayerTwoController.gameOn = true;
         rb.freezeRotation = true;
 
         // Random.Range with ints excludes the upper bound, so rnd is 0..99. rnd <= 15 gives 16 of
