@@ -31,8 +31,8 @@ public class RuleTests : GameTest
     public void UpgradesStopAtTheThirdStep()
     {
         Start(("levelNum", 9), ("xp", 5000), ("xpNeed", 5800), ("moneyPref", 13000));
-        Run("call MainMenu upSpeed", "call MainMenu upSpeed", "call MainMenu upSpeed", "call MainMenu upSpeed");
-        Run("call MainMenu upFire", "call MainMenu upFire", "call MainMenu upFire", "call MainMenu upFire");
+        Run(Times(4, "call MainMenu upSpeed"));
+        Run(Times(4, "call MainMenu upFire"));
         AssertShows("MainMenu.coinText", "text \"0 Coins\"");
         AssertShows("MainMenu.speedPriceText", "text \"Max Speed\"");
         AssertShows("MainMenu.firePriceText", "text \"Max Fire Rate\"");
